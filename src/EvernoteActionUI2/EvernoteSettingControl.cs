@@ -58,6 +58,10 @@ namespace EvernoteActionUI2
             if (action != null)
             {
                 action.NoteBook = notebookCombo.Text;
+                if (SettingsValueChanged != null)
+                {
+                    SettingsValueChanged(this, e);
+                }
             }
         }
     }

@@ -71,5 +71,46 @@ namespace EvernoteActionUI2.Tests
             EvernoteActionImpl action = Assert.IsType<EvernoteActionImpl>(ui.CreateAction());
             Assert.Null(action.NoteBook);
         }
+
+        [Fact]
+        public void ChoosingANotebookSetsItAndRaisesTheChange()
+        {
+            IActionSettingUI2 ui = CreateUI(Stubs);
+            ComboBox combo = ui.CreateControl().Controls.OfType<ComboBox>().Single();
+            int changes = 0;
+            ui.SettingValueChanged += (sender, e) =>
+            {
+                Assert.Same(ui, sender);
+                changes++;
+            };
+
+            combo.SelectedIndex = 1;
+
+            Assert.Equal(1, changes);
+            Assert.Equal("Work", ((EvernoteActionImpl)ui.Action).NoteBook);
+            EvernoteActionImpl created = Assert.IsType<EvernoteActionImpl>(ui.CreateAction());
+            Assert.NotSame(ui.Action, created);
+            Assert.Equal("Work", created.NoteBook);
+        }
+
+        class OtherAction : IAction
+        {
+        }
+
+        [Fact]
+        public void AnAssignedActionIsEditedAndAnotherTypeIsIgnored()
+        {
+            IActionSettingUI2 ui = CreateUI(Stubs);
+            ComboBox combo = ui.CreateControl().Controls.OfType<ComboBox>().Single();
+            EvernoteActionImpl edited = new EvernoteActionImpl() { NoteBook = "Work" };
+
+            ui.Action = edited;
+            Assert.Equal("Work", combo.SelectedItem);
+            Assert.Same(edited, ui.Action);
+
+            ui.Action = new OtherAction();
+            Assert.Same(edited, ui.Action);
+            Assert.Equal("Work", edited.NoteBook);
+        }
     }
 }
