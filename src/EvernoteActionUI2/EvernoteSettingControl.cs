@@ -17,9 +17,7 @@ namespace EvernoteActionUI2
             // If fetching notebooks fails, the error is swallowed and the list stays empty.
             try
             {
-                EvernoteActionImpl action = new EvernoteActionImpl();
-
-                notebookCombo.Items.AddRange(action.GetNotebooks());
+                notebookCombo.Items.AddRange(new EvernoteActionImpl().GetNotebooks());
             }
             catch { }
         }
