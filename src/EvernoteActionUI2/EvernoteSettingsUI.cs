@@ -55,7 +55,7 @@ namespace EvernoteActionUI2
             }
 
             control = new EvernoteSettingControl();
-            control.SettingsValueChanged += new EventHandler(evernoteSetingChanged);
+            control.SettingsValueChanged += new EventHandler(evernoteSettingChanged);
             return control;
 
         }
@@ -65,7 +65,7 @@ namespace EvernoteActionUI2
         /// <summary>
         /// Re-raises the event with this object as the sender.
         /// </summary>
-        private void evernoteSetingChanged(object sender, EventArgs e)
+        private void evernoteSettingChanged(object sender, EventArgs e)
         {
             if (settingValueChanged != null)
             {
